@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawns a gold pickup near the player when the player enters this trigger; the parent's tag sets
+/// the odds.
+/// </summary>
+public class Gold : MonoBehaviour
+{
+    float playerX;
+    float playerY;
+   
+    public GameObject gold;
+    // Use this for initialization
+   
+
+    void Start()
+    {
+  
+    }
+    void OnTriggerEnter(Collider g )
+    {
+
+        playerX = GameObject.Find("Player").transform.position.x;
+        playerY = GameObject.Find("Player").transform.position.y;
+        if (  g.CompareTag("player") )
+        {
+            float a= Random.Range(0.2f,2.5f);
+            float b= Random.Range(0f,4f);
+            // c is 1 to 999, so bg2 spawns on 250 values (even, at most 500) and bg1 on 500, half
+            // as often.
+            int c = Random.Range(1,1000);
+            if (gameObject.transform.parent.CompareTag("bg2")&&c<=500&&c%2==0 )
+            {
+                Instantiate(gold, new Vector3(playerX+a, playerY+b, 0), Quaternion.identity);
+            }
+            if (gameObject.transform.parent.CompareTag("bg1")&&c>=1&&c<=500)
+            {
+                Instantiate(gold, new Vector3(playerX+a, playerY+b, 0), Quaternion.identity);
+
+            }
+        }
+    }
+    // Update is called once per frame
+    void Update()
+
+    { 
+		
+    
+	}
+       
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class camera : MonoBehaviour
+{
+    public Transform followTargetOne; 
+    public Transform followTargetTwo; 
+
+    // Use this for initialization
+    void Start () {
+
+
+
+       
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+        // isOnA and isOnB choose the platform to follow; if both are set, B's call runs last and
+        // wins.
+        if (onGround.isOnA)
+        {
+            CamFollow(followTargetOne, 0.08f, 0);
+        }
+        if (onGround.isOnB)
+        {
+            CamFollow(followTargetTwo, 0.08f, 0);
+        }
+        if (onGround.isDie)
+        {
+            // On death the camera snaps to the start view and clears the flag, so this runs once.
+            transform.position = new Vector3(1.7f, 1.5f, -10);
+            onGround.isDie = false;
+        }
+    }
+    void CamFollow(Transform fo, float stime = 0.08f, float v = 0)
+    {
+        // The velocity arrives at 0 on every call, so each frame closes a similar share of the
+        // gap. The camera stays 1.35 ahead, with y and z fixed.
+        transform.position = new Vector3(Mathf.SmoothDamp(transform.position.x, fo.position.x + 1.35f, ref v, stime), 1.5f, -10);
+    }
+}

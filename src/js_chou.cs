@@ -1,0 +1,188 @@
+using UnityEngine;
+
+/// <summary>
+/// Prize draw logic; the draw counters persist through niu_data so their progress survives
+/// restarts.
+/// </summary>
+public class js_chou : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+
+	public static int jiangpin;
+	public static int rubygold;//通过抽奖解锁获得钻石的数量
+	public static int bizhong;
+	/// <summary>
+	/// Counts draws that ended in gold and is reset only when the top prize is given through the
+	/// counter path.
+	/// </summary>
+	public static int bizhong78;//同款宠物出现时使用
+
+	/// <summary>
+	/// Performs one draw: either adds 70 gold or sets jiangpin to a pet id and saves the unlock.
+	/// The caller deducts the cost first.
+	/// </summary>
+	public static void choudan ()
+	{
+		niu_data.readbiZhong ();
+		bizhong = niu_data.getBz;
+
+		niu_data.readbiZhong78 ();
+		bizhong78 = niu_data.getBz78;
+
+
+		// When the counter reaches 8, the draw skips the random roll and always gives a pet.
+		if (bizhong != 8) {
+			// The upper bound is exclusive for ints, so a is 0, 1 or 2; the a == 3 branch below
+			// never runs.
+			int a = UnityEngine.Random.Range (0, 3);
+			print ("jp=" + a);
+
+			if (a == 0) {
+				jiangpin = 0;
+
+				data.readgold ();
+				GoldDis.Gold = data.getGold;
+				GoldDis.Gold = GoldDis.Gold + 70;
+				data.goldsave ();
+
+
+				bizhong++;
+				bizhong78++;
+
+				niu_data.savebiZhong ();
+				niu_data.savebiZhong78 ();
+
+
+			}
+
+			if (a == 1) {
+				int aa = UnityEngine.Random.Range (0, 100);
+				// Matches aa from 1 to 29, about 29 percent; Range(1, 3) then gives prize 1 or 2.
+				if (aa > 0 && aa < 30) {
+					jiangpin = UnityEngine.Random.Range (1, 3);
+
+					niu_data.jiangPinSave ();
+
+					bizhong = 0;
+					niu_data.savebiZhong ();
+
+				} else {
+					jiangpin = 0;
+					data.readgold ();
+					GoldDis.Gold = data.getGold;
+					GoldDis.Gold = GoldDis.Gold + 70;
+					data.goldsave ();
+
+					bizhong++;
+					bizhong78++;
+
+					niu_data.savebiZhong ();
+					niu_data.savebiZhong78 ();
+				}
+	
+
+
+			}
+			if (a == 2) {
+				int aa = UnityEngine.Random.Range (0, 100);
+				if (aa > 30 && aa < 50) {
+					// Range(4, 6) gives only 4 or 5.
+					jiangpin = UnityEngine.Random.Range (4, 6);
+
+					niu_data.jiangPinSave ();
+				
+					bizhong = 0;
+					niu_data.savebiZhong ();
+
+				} else {
+					jiangpin = 0;
+					data.readgold ();
+					GoldDis.Gold = data.getGold;
+					GoldDis.Gold = GoldDis.Gold + 70;
+					data.goldsave ();
+
+					bizhong++;
+					bizhong78++;
+
+					niu_data.savebiZhong ();
+					niu_data.savebiZhong78 ();
+				}
+
+
+			}
+
+
+			if (a == 3) {
+				int aa = UnityEngine.Random.Range (0, 100);
+				if (aa > 80 && aa < 95) {
+					jiangpin = UnityEngine.Random.Range (7, 8);
+
+					niu_data.jiangPinSave ();
+				
+					bizhong = 0;
+					niu_data.savebiZhong ();
+
+				} else {
+					jiangpin = 0;
+					data.readgold ();
+					GoldDis.Gold = data.getGold;
+					GoldDis.Gold = GoldDis.Gold + 70;
+					data.goldsave ();
+
+					bizhong++;
+					bizhong78++;
+
+					niu_data.savebiZhong ();
+					niu_data.savebiZhong78 ();
+				}
+
+
+			}
+	
+			print ("jiangpin=" + jiangpin);
+			
+
+
+
+		} else {
+
+			// After 50 or more gold results, the guaranteed draw gives prize 7. bizhong is not
+			// reset on this path.
+			if (bizhong78 >= 50) {
+				jiangpin = UnityEngine.Random.Range (7, 8);
+				niu_data.jiangPinSave ();
+				
+				bizhong78 = 0;
+				niu_data.savebiZhong78 ();
+
+			} else {
+				bizhong = 0;
+				niu_data.savebiZhong ();
+				// Gives a prize from 1 to 6; the exclusive upper bound means 7 never comes from
+				// here.
+				jiangpin = UnityEngine.Random.Range (1, 7);
+				niu_data.jiangPinSave ();
+			}
+
+
+
+		}
+
+		print ("bizhong=" + bizhong);
+		print ("bizhong78=" + bizhong78);
+
+
+		
+	}
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// Saves the player position, camera x and score every frame so restart can put them back.
+/// </summary>
+public class restartData : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		// These values are updated every frame, including after a fall, so restart restores the
+		// most recent position.
+		playerDataX = GameObject.Find ("Player").transform.position.x;
+		playerDataY = GameObject.Find ("Player").transform.position.y;
+
+		CameraX = GameObject.Find ("Main Camera").transform.position.x;
+
+		playerScore = uiManager.zFen;
+
+	}
+
+	public static float playerDataX;
+	public static float playerDataY;
+
+	public static float CameraX;
+
+	public static int playerScore;
+
+	public Transform restarPlayer;
+	public Transform restarCamera;
+
+	public void restart ()
+	{
+		restarPlayer.transform.position = new Vector3 (playerDataX, playerDataY, 0);
+		// Camera y and z are fixed at 1.5 and -10; only x is restored.
+		restarCamera.transform.position = new Vector3 (CameraX, 1.5f, -10);
+
+		uiManager.zFen = playerScore;
+
+
+
+	}
+
+
+}
