@@ -51,10 +51,10 @@ public class js_chou : MonoBehaviour
 			if (a == 0) {
 				jiangpin = 0;
 
-				data.readgold ();
-				GoldDis.Gold = data.getGold;
+				SaveData.readgold ();
+				GoldDis.Gold = SaveData.getGold;
 				GoldDis.Gold = GoldDis.Gold + 70;
-				data.goldsave ();
+				SaveData.goldsave ();
 
 
 				bizhong++;
@@ -79,10 +79,10 @@ public class js_chou : MonoBehaviour
 
 				} else {
 					jiangpin = 0;
-					data.readgold ();
-					GoldDis.Gold = data.getGold;
+					SaveData.readgold ();
+					GoldDis.Gold = SaveData.getGold;
 					GoldDis.Gold = GoldDis.Gold + 70;
-					data.goldsave ();
+					SaveData.goldsave ();
 
 					bizhong++;
 					bizhong78++;
@@ -107,10 +107,10 @@ public class js_chou : MonoBehaviour
 
 				} else {
 					jiangpin = 0;
-					data.readgold ();
-					GoldDis.Gold = data.getGold;
+					SaveData.readgold ();
+					GoldDis.Gold = SaveData.getGold;
 					GoldDis.Gold = GoldDis.Gold + 70;
-					data.goldsave ();
+					SaveData.goldsave ();
 
 					bizhong++;
 					bizhong78++;
@@ -135,10 +135,10 @@ public class js_chou : MonoBehaviour
 
 				} else {
 					jiangpin = 0;
-					data.readgold ();
-					GoldDis.Gold = data.getGold;
+					SaveData.readgold ();
+					GoldDis.Gold = SaveData.getGold;
 					GoldDis.Gold = GoldDis.Gold + 70;
-					data.goldsave ();
+					SaveData.goldsave ();
 
 					bizhong++;
 					bizhong78++;

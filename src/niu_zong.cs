@@ -32,8 +32,8 @@ public class niu_zong : MonoBehaviour
 		zong_z.SetActive (false);
 
 
-		data.readgold ();
-		zjb = data.getGold;
+		SaveData.readgold ();
+		zjb = SaveData.getGold;
 
 		// A draw costs 100 gold, so the buy button is enabled only at 100 or more.
 		if (zjb >= 100) {
@@ -81,8 +81,8 @@ public class niu_zong : MonoBehaviour
 
 
 	public void ad_buy_show(){
-		data.readgold ();
-		zjb = data.getGold;
+		SaveData.readgold ();
+		zjb = SaveData.getGold;
 		
 		if (zjb < 100) {
 			buy.GetComponent<UnityEngine.UI.Button> ().interactable = false;
@@ -102,10 +102,10 @@ public class niu_zong : MonoBehaviour
 	public void niuplay ()
 	{
 		
-		data.readgold ();
-		GoldDis.Gold = data.getGold;
+		SaveData.readgold ();
+		GoldDis.Gold = SaveData.getGold;
 		GoldDis.Gold = GoldDis.Gold - 100;
-		data.goldsave ();
+		SaveData.goldsave ();
 		js_chou.choudan ();
 		print (GoldDis.Gold);
 
@@ -122,8 +122,8 @@ public class niu_zong : MonoBehaviour
 
 		// Reads gold again after the draw because a 70 gold result may make another draw
 		// affordable.
-		data.readgold ();
-		GoldDis.Gold = data.getGold;
+		SaveData.readgold ();
+		GoldDis.Gold = SaveData.getGold;
 		if (GoldDis.Gold >= 100) {
 			buy.GetComponent<UnityEngine.UI.Button> ().interactable = true;
 		} else {

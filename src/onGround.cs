@@ -60,9 +60,9 @@ public class onGround : MonoBehaviour
 			// 3.1.
 			a = Random.Range (2.5f, 3.5f);
 			b = Random.Range (-1.4f, 3.1f);
-			if (uiManager.zFen > data.getScore) {
+			if (uiManager.zFen > SaveData.getScore) {
 				
-				data.save ();
+				SaveData.SaveScore ();
 			}
 
 

@@ -16,10 +16,10 @@ public class playad : MonoBehaviour
 	{
 		// The 30 gold is added right after this call, whether or not the ad finishes.
 		TGSDK.ShowAd ("YOUR_AD_SCENE_ID"); 
-		data.readgold ();
-		GoldDis.Gold = data.getGold;
+		SaveData.readgold ();
+		GoldDis.Gold = SaveData.getGold;
 		GoldDis.Gold = GoldDis.Gold + 30;
-		data.goldsave ();
+		SaveData.goldsave ();
 
 		yomob.readyAD2 ();
 
