@@ -43,9 +43,8 @@ public class js_chou : MonoBehaviour
 
 		// When the counter reaches 8, the draw skips the random roll and always gives a pet.
 		if (bizhong != 8) {
-			// The upper bound is exclusive for ints, so a is 0, 1 or 2; the a == 3 branch below
-			// never runs.
-			int a = UnityEngine.Random.Range (0, 3);
+			// The upper bound is exclusive for ints, so a is 0, 1, 2 or 3.
+			int a = UnityEngine.Random.Range (0, 4);
 			print ("jp=" + a);
 
 			if (a == 0) {
@@ -157,12 +156,13 @@ public class js_chou : MonoBehaviour
 
 		} else {
 
-			// After 50 or more gold results, the guaranteed draw gives prize 7. bizhong is not
-			// reset on this path.
+			// After 50 or more gold results, the guaranteed draw gives prize 7.
 			if (bizhong78 >= 50) {
 				jiangpin = UnityEngine.Random.Range (7, 8);
 				niu_data.jiangPinSave ();
 				
+				bizhong = 0;
+				niu_data.savebiZhong ();
 				bizhong78 = 0;
 				niu_data.savebiZhong78 ();
 

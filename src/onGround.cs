@@ -40,6 +40,8 @@ public class onGround : MonoBehaviour
 
 		p2_anima = GameObject.Find ("tu").GetComponent<Animator> ();
 		bgm_m = GameObject.Find ("bgMusic").GetComponent<AudioSource> ();
+		SaveData.dieAdRead ();
+		dieAD = SaveData.dieAdScore;
 
 
 
@@ -138,6 +140,11 @@ public class onGround : MonoBehaviour
 		// Falling below y = -3 is treated as death; this runs every frame while the player stays
 		// below that line.
 		if (GameObject.Find ("Player").transform.position.y < -3) {
+			// The first frame of a fall counts one death.
+			if (!isDieManger) {
+				dieAD++;
+				SaveData.dieAdSave ();
+			}
 			isDieManger = true;
 
 			if (GameObject.Find ("Player").transform.position.y < -3) {

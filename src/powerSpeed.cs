@@ -34,7 +34,7 @@ public class powerSpeed : MonoBehaviour
         }
         
 	}
-    void FixedUpdata()
+    void FixedUpdate()
     {
         if (onGround.isDie)
         {
