@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Saves the player position, camera x and score every frame so restart can put them back.
+/// Saves the player position, camera x and score every frame above the death line so restart can
+/// put them back.
 /// </summary>
 public class restartData : MonoBehaviour
 {
@@ -15,8 +16,11 @@ public class restartData : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// These values are updated every frame, including after a fall, so restart restores the
-		// most recent position.
+		// These values are updated every frame until the Player falls below the death line (y -3), so
+		// restart restores the last position above it.
+		if (GameObject.Find ("Player").transform.position.y < -3) {
+			return;
+		}
 		playerDataX = GameObject.Find ("Player").transform.position.x;
 		playerDataY = GameObject.Find ("Player").transform.position.y;
 

@@ -311,6 +311,9 @@ public class GameTests
 		Do ("click restart");
 		Assert.Equal ("(4.00, 2.00, 0.00)", At ("Player").ToString ());
 		Assert.Equal (1, uiManager.zFen);
+		// A fall is not recorded: restart puts the Player back above the death line.
+		Do ("frames 1", "move 5 -4", "frames 1", "click restart");
+		Assert.Equal ("(4.00, 2.00, 0.00)", At ("Player").ToString ());
 	}
 
 	// Job 12
