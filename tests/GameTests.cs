@@ -10,8 +10,8 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of shared/jobs.md, then the rules they rest on: each plays the scenes as the start
-/// builds them, with its commands.
+/// One test for each thing the game does, then the rules they rest on: each plays the scenes as the
+/// start builds them, with its commands.
 /// </summary>
 public class GameTests
 {
@@ -53,7 +53,6 @@ public class GameTests
 		return Host.Get (name).activeSelf;
 	}
 
-	// Job 1
 	[Fact]
 	public void ChargingAndLiftingLaunchesAlongTheArrow ()
 	{
@@ -86,7 +85,6 @@ public class GameTests
 		Assert.True (Of<Rigidbody> ("Player").velocity.x > 0);
 	}
 
-	// Job 2
 	[Fact]
 	public void LandingScoresAndMovesTheOtherPlatformAhead ()
 	{
@@ -129,7 +127,6 @@ public class GameTests
 		Assert.InRange (narrow, 10, 45);
 	}
 
-	// Jobs 3 and 4
 	[Fact]
 	public void FallingFreezesThePlayerAndTakesTheCameraBack ()
 	{
@@ -158,7 +155,6 @@ public class GameTests
 		Assert.Equal (0, PlayerPrefs.GetInt ("dieScore"));
 	}
 
-	// Job 5
 	[Fact]
 	public void SceneryLeapfrogsAndDrifts ()
 	{
@@ -175,7 +171,6 @@ public class GameTests
 		Assert.Equal (far + (At ("Main Camera").x - cam) / 2, At ("far").x, 2);
 	}
 
-	// Job 6
 	[Fact]
 	public void GoldDropsAndIsPickedUp ()
 	{
@@ -205,7 +200,6 @@ public class GameTests
 		Assert.Null (Host.Get ("gold(Clone)"));
 	}
 
-	// Job 7
 	[Fact]
 	public void LeavingAPlatformSwitchesTheColliders ()
 	{
@@ -223,7 +217,6 @@ public class GameTests
 		Assert.False (Of<Collider> ("Ground_null").enabled || Of<Collider> ("bg_null").enabled);
 	}
 
-	// Job 8
 	[Fact]
 	public void GrassEffectsAndThePetPoseFollowTheChosenPet ()
 	{
@@ -242,7 +235,6 @@ public class GameTests
 		Assert.Equal ("jump_effs2", Of<Animator> ("efs2").state);
 	}
 
-	// Job 9
 	[Fact]
 	public void PowerScoreSpeedsThePowerBarAndShowsTheLongSceneryOnce ()
 	{
@@ -273,7 +265,6 @@ public class GameTests
 		}
 	}
 
-	// Job 10
 	[Fact]
 	public void NightStartTakesTheNightScenery ()
 	{
@@ -302,7 +293,6 @@ public class GameTests
 		TimeZoneInfo.ClearCachedData ();
 	}
 
-	// Job 11
 	[Fact]
 	public void RestartPutsBackTheLastFrame ()
 	{
@@ -316,7 +306,6 @@ public class GameTests
 		Assert.Equal ("(4.00, 2.00, 0.00)", At ("Player").ToString ());
 	}
 
-	// Job 12
 	[Fact]
 	public void FrameRateIsUnlocked ()
 	{
@@ -325,7 +314,6 @@ public class GameTests
 		Assert.Equal (-1, Application.targetFrameRate);
 	}
 
-	// Job 13
 	[Fact]
 	public void AddScoreAddsToBothScoresAndShowsIt ()
 	{
@@ -336,7 +324,6 @@ public class GameTests
 		Assert.Equal ("5", Of<Text> ("score").text);
 	}
 
-	// Job 14
 	[Fact]
 	public void PlayLoadsTheGameThroughTheLoadingScene ()
 	{
@@ -348,7 +335,6 @@ public class GameTests
 		Assert.Equal ("scene_game", SceneManager.GetActiveScene ().name);
 	}
 
-	// Job 15
 	[Fact]
 	public void TheAdButtonPaysThirtyGoldAndTheLogoFollowsReadiness ()
 	{
@@ -363,7 +349,6 @@ public class GameTests
 		Assert.False (Shown ("adlogo"));
 	}
 
-	// Job 16
 	[Fact]
 	public void ThePrizeMachineSellsADrawForAHundredGold ()
 	{
@@ -397,7 +382,6 @@ public class GameTests
 		Assert.False (Shown ("niuAdLogo"));
 	}
 
-	// Job 17
 	[Fact]
 	public void EachTierOfTheRollComesUp ()
 	{
@@ -455,7 +439,6 @@ public class GameTests
 		Assert.Equal (0, PlayerPrefs.GetInt ("nabZ78"));
 	}
 
-	// Job 18
 	[Fact]
 	public void OnlyUnlockedPetsCanBeChosenAndTheChoiceIsHighlighted ()
 	{
@@ -475,7 +458,6 @@ public class GameTests
 		Assert.Equal ("js1", Of<Image> ("prize").sprite.name);
 	}
 
-	// Job 19
 	[Fact]
 	public void SkinSavesStoreTheNamedSkinAndTheChoice ()
 	{
