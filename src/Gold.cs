@@ -17,12 +17,12 @@ public class Gold : MonoBehaviour
     {
   
     }
-    void OnTriggerEnter(Collider g )
+    void OnTriggerEnter(Collider other)
     {
 
         playerX = GameObject.Find("Player").transform.position.x;
         playerY = GameObject.Find("Player").transform.position.y;
-        if (  g.CompareTag("player") )
+        if (  other.CompareTag("player") )
         {
             float a= Random.Range(0.2f,2.5f);
             float b= Random.Range(0f,4f);

@@ -13,9 +13,9 @@ public class GoldDis : MonoBehaviour
 	void Start () {
 	
 	}
-    void OnTriggerEnter(Collider disappear)
+    void OnTriggerEnter(Collider other)
     {
-        if (disappear.CompareTag("player"))
+        if (other.CompareTag("player"))
         { 
             
             uiManager.Instance.AddScore(d_point);

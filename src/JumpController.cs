@@ -79,15 +79,15 @@ public class JumpController : MonoBehaviour
             }
         }
     }
-    void OnTriggerStay(Collider s)
+    void OnTriggerStay(Collider other)
     {
-        if (s.CompareTag("jcao"))
+        if (other.CompareTag("jcao"))
         {
             // Every physics step inside either grass trigger restores the jump.
             inG = 1;
         }
 
-        if (s.CompareTag("jcao2"))
+        if (other.CompareTag("jcao2"))
         {
             inG = 1;
         }

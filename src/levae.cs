@@ -20,14 +20,14 @@ public class levae : MonoBehaviour
     /// <summary>
     /// Records the player's x at entry by any collider, as the base for the 0.2 check.
     /// </summary>
-    void OnTriggerEnter(Collider t)
+    void OnTriggerEnter(Collider other)
     {
         playerTransform = player.transform.position.x;
 
        
         
     }
-    void OnTriggerStay(Collider s)
+    void OnTriggerStay(Collider other)
     {
         // Once the player moves 0.2 past that entry point, both platforms' colliders turn off.
         if ((player.transform.position.x-playerTransform)>0.2f)
@@ -42,10 +42,10 @@ public class levae : MonoBehaviour
         }
       
     }
-    void OnTriggerExit(Collider l)
+    void OnTriggerExit(Collider other)
     {
        
-        if (l.CompareTag("player"))
+        if (other.CompareTag("player"))
         {
             // Leaving bg1 turns its colliders off and bg2's on, so only the platform ahead stays
             // solid. bg2 mirrors this.

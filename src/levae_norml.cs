@@ -13,15 +13,15 @@ public class levae_norml : MonoBehaviour
         playerTransform = player.transform.position.x;
 
     }
-    void OnTriggerEnter(Collider t)
+    void OnTriggerEnter(Collider other)
     {
 
 
     }
-    void OnTriggerExit(Collider ln)
+    void OnTriggerExit(Collider other)
     {
 
-        if (ln.CompareTag("player"))
+        if (other.CompareTag("player"))
         {
             // Leaving the starting grass removes the starting ground's colliders.
             if (gameObject.transform.parent.CompareTag("jcao"))
@@ -34,7 +34,7 @@ public class levae_norml : MonoBehaviour
         }
 
     }
-    void OnTriggerStay(Collider s)
+    void OnTriggerStay(Collider other)
     {
         if ((player.transform.position.x - playerTransform) > 0.2f)
         {

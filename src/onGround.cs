@@ -47,9 +47,9 @@ public class onGround : MonoBehaviour
 
 	}
 	//物体穿过传送点开关
-	void OnTriggerEnter (Collider  e)
+	void OnTriggerEnter (Collider other)
 	{
-		if (e.CompareTag ("player")) {
+		if (other.CompareTag ("player")) {
 			// The int overload returns 0 to 29.
 			longsj = Random.Range (0, 30);
 			jianT.SetActive (true);

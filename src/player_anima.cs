@@ -38,9 +38,9 @@ public class player_anima : MonoBehaviour
     {	
 		
 	}
-    void OnTriggerEnter(Collider goin)
+    void OnTriggerEnter(Collider other)
     {
-        if (goin.CompareTag("player"))
+        if (other.CompareTag("player"))
         {
             if (gameObject.transform.parent.CompareTag("bg2"))
             {
@@ -59,9 +59,9 @@ public class player_anima : MonoBehaviour
 
         }   
     }
-    void OnTriggerStay(Collider hold)
+    void OnTriggerStay(Collider other)
     {  
-        if (hold.CompareTag("player"))
+        if (other.CompareTag("player"))
         {
             // Runs on every physics step while the player stays, so the jump effects stay hidden
             // throughout.
@@ -72,9 +72,9 @@ public class player_anima : MonoBehaviour
             
         
     }
-    void OnTriggerExit(Collider left)
+    void OnTriggerExit(Collider other)
     {
-        if (left.CompareTag("player") )
+        if (other.CompareTag("player") )
         {
             // The parent tag chooses which effect plays, so only the platform being left shows
             // one.
