@@ -24,18 +24,18 @@ public class Gold : MonoBehaviour
         playerY = GameObject.Find("Player").transform.position.y;
         if (  other.CompareTag("player") )
         {
-            float a= Random.Range(0.2f,2.5f);
-            float b= Random.Range(0f,4f);
-            // c is 1 to 999, so bg2 spawns on 250 values (even, at most 500) and bg1 on 500, half
+            float offsetX= Random.Range(0.2f,2.5f);
+            float offsetY= Random.Range(0f,4f);
+            // roll is 1 to 999, so bg2 spawns on 250 values (even, at most 500) and bg1 on 500, half
             // as often.
-            int c = Random.Range(1,1000);
-            if (gameObject.transform.parent.CompareTag("bg2")&&c<=500&&c%2==0 )
+            int roll = Random.Range(1,1000);
+            if (gameObject.transform.parent.CompareTag("bg2")&&roll<=500&&roll%2==0 )
             {
-                Instantiate(gold, new Vector3(playerX+a, playerY+b, 0), Quaternion.identity);
+                Instantiate(gold, new Vector3(playerX+offsetX, playerY+offsetY, 0), Quaternion.identity);
             }
-            if (gameObject.transform.parent.CompareTag("bg1")&&c>=1&&c<=500)
+            if (gameObject.transform.parent.CompareTag("bg1")&&roll>=1&&roll<=500)
             {
-                Instantiate(gold, new Vector3(playerX+a, playerY+b, 0), Quaternion.identity);
+                Instantiate(gold, new Vector3(playerX+offsetX, playerY+offsetY, 0), Quaternion.identity);
 
             }
         }

@@ -43,11 +43,11 @@ public class js_chou : MonoBehaviour
 
 		// When the counter reaches 8, the draw skips the random roll and always gives a pet.
 		if (bizhong != 8) {
-			// The upper bound is exclusive for ints, so a is 0, 1, 2 or 3.
-			int a = UnityEngine.Random.Range (0, 4);
-			print ("jp=" + a);
+			// The upper bound is exclusive for ints, so tier is 0, 1, 2 or 3.
+			int tier = UnityEngine.Random.Range (0, 4);
+			print ("jp=" + tier);
 
-			if (a == 0) {
+			if (tier == 0) {
 				jiangpin = 0;
 
 				SaveData.readgold ();
@@ -65,10 +65,10 @@ public class js_chou : MonoBehaviour
 
 			}
 
-			if (a == 1) {
-				int aa = UnityEngine.Random.Range (0, 100);
-				// Matches aa from 1 to 29, about 29 percent; Range(1, 3) then gives prize 1 or 2.
-				if (aa > 0 && aa < 30) {
+			if (tier == 1) {
+				int roll = UnityEngine.Random.Range (0, 100);
+				// Matches roll from 1 to 29, about 29 percent; Range(1, 3) then gives prize 1 or 2.
+				if (roll > 0 && roll < 30) {
 					jiangpin = UnityEngine.Random.Range (1, 3);
 
 					niu_data.jiangPinSave ();
@@ -93,9 +93,9 @@ public class js_chou : MonoBehaviour
 
 
 			}
-			if (a == 2) {
-				int aa = UnityEngine.Random.Range (0, 100);
-				if (aa > 30 && aa < 50) {
+			if (tier == 2) {
+				int roll = UnityEngine.Random.Range (0, 100);
+				if (roll > 30 && roll < 50) {
 					// Range(4, 6) gives only 4 or 5.
 					jiangpin = UnityEngine.Random.Range (4, 6);
 
@@ -122,9 +122,9 @@ public class js_chou : MonoBehaviour
 			}
 
 
-			if (a == 3) {
-				int aa = UnityEngine.Random.Range (0, 100);
-				if (aa > 80 && aa < 95) {
+			if (tier == 3) {
+				int roll = UnityEngine.Random.Range (0, 100);
+				if (roll > 80 && roll < 95) {
 					jiangpin = UnityEngine.Random.Range (7, 8);
 
 					niu_data.jiangPinSave ();

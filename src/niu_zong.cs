@@ -19,7 +19,7 @@ public class niu_zong : MonoBehaviour
 
 	public GameObject niuAdLogo;
 
-	int zjb;
+	int savedGold;
 
 	public GameObject zong_z;
 	public GameObject zong_y;
@@ -33,10 +33,10 @@ public class niu_zong : MonoBehaviour
 
 
 		SaveData.readgold ();
-		zjb = SaveData.getGold;
+		savedGold = SaveData.getGold;
 
 		// A draw costs 100 gold, so the buy button is enabled only at 100 or more.
-		if (zjb >= 100) {
+		if (savedGold >= 100) {
 			buy.GetComponent<UnityEngine.UI.Button> ().interactable = true;
 			
 		} else {
@@ -82,9 +82,9 @@ public class niu_zong : MonoBehaviour
 
 	public void ad_buy_show(){
 		SaveData.readgold ();
-		zjb = SaveData.getGold;
+		savedGold = SaveData.getGold;
 		
-		if (zjb < 100) {
+		if (savedGold < 100) {
 			buy.GetComponent<UnityEngine.UI.Button> ().interactable = false;
 			
 		} else {

@@ -9,8 +9,8 @@ public class onGround : MonoBehaviour
 
 	public int m_point = 1;
 
-	float a;//新的地板随机值
-	float b;//新的地板随机值
+	float nextGap;//新的地板随机值
+	float nextHeight;//新的地板随机值
 	public static bool isOnA = false;//是否在地板A
 	public static bool isOnB;//是否在地板B
 	GameObject ground;
@@ -60,8 +60,8 @@ public class onGround : MonoBehaviour
 
 			// Next platform is 2.5 to 3.5 units ahead of the current one, at a height from -1.4 to
 			// 3.1.
-			a = Random.Range (2.5f, 3.5f);
-			b = Random.Range (-1.4f, 3.1f);
+			nextGap = Random.Range (2.5f, 3.5f);
+			nextHeight = Random.Range (-1.4f, 3.1f);
 			if (uiManager.zFen > SaveData.getScore) {
 				
 				SaveData.SaveScore ();
@@ -70,15 +70,15 @@ public class onGround : MonoBehaviour
 
 
 
-			float c = GameObject.Find ("Ground_02").transform.position.x;
-			float d = GameObject.Find ("Ground_01").transform.position.x;
+			float groundTwoX = GameObject.Find ("Ground_02").transform.position.x;
+			float groundOneX = GameObject.Find ("Ground_01").transform.position.x;
 
 			//获得父物体标签
 			if (gameObject.transform.parent.CompareTag ("bg2")) {
 				//如果此点在B地板上，那么A地板将会随机生成
 				uiManager.Instance.AddScore (m_point);
 				ground = GameObject.Find ("Ground_01");
-				ground.transform.position = new Vector3 (c + a, b, 0);
+				ground.transform.position = new Vector3 (groundTwoX + nextGap, nextHeight, 0);
 
 				//随机生成地板大小
 				ground.transform.localScale = new Vector3 (1.5f, 0.2f, 1);
@@ -86,9 +86,9 @@ public class onGround : MonoBehaviour
 					
 					// Values from 1 to 999; even numbers up to 500 are 250 of them, about a 25
 					// percent chance of a narrow platform.
-					int i = Random.Range (1, 1000);
+					int roll = Random.Range (1, 1000);
 
-					if (i <= 500 && i % 2 == 0) {
+					if (roll <= 500 && roll % 2 == 0) {
 						ground.transform.localScale = new Vector3 (1f, 0.2f, 1);
 
 					}
@@ -108,14 +108,14 @@ public class onGround : MonoBehaviour
 				//如果此点在A地板上，那么B地板将会随机生成
 				uiManager.Instance.AddScore (m_point);
 				ground = GameObject.Find ("Ground_02");
-				ground.transform.position = new Vector3 (d + a, b, 0);
+				ground.transform.position = new Vector3 (groundOneX + nextGap, nextHeight, 0);
 
 				//随机生成地板大小
 				ground.transform.localScale = new Vector3 (1.5f, 0.2f, 1);
 				if (groundNumber >= 20) {
 					
-					int i = Random.Range (1, 1000);
-					if (i <= 500 && i % 2 == 0) {
+					int roll = Random.Range (1, 1000);
+					if (roll <= 500 && roll % 2 == 0) {
 						ground.transform.localScale = new Vector3 (1f, 0.2f, 1);
 						
 					}
