@@ -20,34 +20,33 @@ public class JumpController : MonoBehaviour
     public AudioSource hold_m;
     public AudioSource jump_m;
     /// <summary>
-    /// inG is the remaining jump count: 1 while on grass, 0 after a launch, so there is no mid-air
-    /// jump.
+    /// jumpsLeft is the remaining jump count: 1 while on grass, 0 after a launch, so there is no
+    /// mid-air jump.
     /// </summary>
-    int inG;
-    int inM;
+    int jumpsLeft;
+    int holding;
 
     // Use this for initialization
     void Start()
     {
-        power = power.GetComponent<Image>();
         power.type = Image.Type.Filled;
         power.fillAmount = 0;
         rbody = GetComponent<Rigidbody>();
         p_anima = GameObject.Find("tu").GetComponent<Animator>();
         jump_m.Stop();
         hold_m.Stop();
-        inG = 1;
-        inM = 0;
+        jumpsLeft = 1;
+        holding = 0;
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (inG == 1)
+        if (jumpsLeft == 1)
         {
-            if (Input.touchCount > 0 && inG == 1)
+            if (Input.touchCount > 0 && jumpsLeft == 1)
             {
-                inM = 1;
+                holding = 1;
                 annim.speed = 0;
                 if (JumpPower < MaxJumpPower)
                 {
@@ -65,13 +64,12 @@ public class JumpController : MonoBehaviour
             else if (JumpPower > 0)
             {
                 JumpPower += MinJumpPower;
-                Vector3 jumppower2 = jiantou.right.normalized * JumpPower;
                 // Velocity is replaced, not added, along the arrow's right axis.
-                rbody.velocity = jumppower2;
-                inM = 0;
+                rbody.velocity = jiantou.right.normalized * JumpPower;
+                holding = 0;
                 power.fillAmount = 0;
                 jump_m.Play();
-                inG = inG - 1;
+                jumpsLeft = jumpsLeft - 1;
                 JumpPower = 0f;
                 jiant.SetActive(false);
                 annim.speed = 1;
@@ -84,12 +82,12 @@ public class JumpController : MonoBehaviour
         if (other.CompareTag("jcao"))
         {
             // Every physics step inside either grass trigger restores the jump.
-            inG = 1;
+            jumpsLeft = 1;
         }
 
         if (other.CompareTag("jcao2"))
         {
-            inG = 1;
+            jumpsLeft = 1;
         }
     }
 
