@@ -33,10 +33,10 @@ public class camera : MonoBehaviour
             onGround.isDie = false;
         }
     }
-    void CamFollow(Transform fo, float stime = 0.08f, float v = 0)
+    void CamFollow(Transform target, float smoothTime = 0.08f, float velocity = 0)
     {
         // The velocity arrives at 0 on every call, so each frame closes a similar share of the
         // gap. The camera stays 1.35 ahead, with y and z fixed.
-        transform.position = new Vector3(Mathf.SmoothDamp(transform.position.x, fo.position.x + 1.35f, ref v, stime), 1.5f, -10);
+        transform.position = new Vector3(Mathf.SmoothDamp(transform.position.x, target.position.x + 1.35f, ref velocity, smoothTime), 1.5f, -10);
     }
 }

@@ -13,7 +13,7 @@ public class pifuData : MonoBehaviour
 		niu_data.readChoseNumber ();
 		// Taken once at Start, so a pet chosen later takes effect only after this object loads
 		// again.
-		tackchose = niu_data.getJsNow;
+		chosenPet = niu_data.getJsNow;
 
 	}
 	
@@ -95,42 +95,42 @@ public class pifuData : MonoBehaviour
 	public SpriteRenderer playerPifu;
 
 
-	public static int tackchose;
+	public static int chosenPet;
 
 	/// <summary>
 	/// Sets the even sprite of the pet pair, for example pet 3 gives sprite 6.
 	/// </summary>
 	public static void huanpi ()
 	{
-		if (tackchose == 0) {
+		if (chosenPet == 0) {
 			pifuNumber = 0;
 		}
 
-		if (tackchose == 1) {
+		if (chosenPet == 1) {
 			pifuNumber = 2;
 		}
 
-		if (tackchose == 2) {
+		if (chosenPet == 2) {
 			pifuNumber = 4;
 		}
 
-		if (tackchose == 3) {
+		if (chosenPet == 3) {
 			pifuNumber = 6;
 		}
 
-		if (tackchose == 4) {
+		if (chosenPet == 4) {
 			pifuNumber = 8;
 		}
 
-		if (tackchose == 5) {
+		if (chosenPet == 5) {
 			pifuNumber = 10;
 		}
 
-		if (tackchose == 6) {
+		if (chosenPet == 6) {
 			pifuNumber = 12;
 		}
 
-		if (tackchose == 7) {
+		if (chosenPet == 7) {
 			pifuNumber = 14;
 		}
 
@@ -142,35 +142,35 @@ public class pifuData : MonoBehaviour
 	/// </summary>
 	public static void huanpi02 ()
 	{
-		if (tackchose == 0) {
+		if (chosenPet == 0) {
 			pifuNumber = 1;
 		}
 		
-		if (tackchose == 1) {
+		if (chosenPet == 1) {
 			pifuNumber = 3;
 		}
 		
-		if (tackchose == 2) {
+		if (chosenPet == 2) {
 			pifuNumber = 5;
 		}
 		
-		if (tackchose == 3) {
+		if (chosenPet == 3) {
 			pifuNumber = 7;
 		}
 		
-		if (tackchose == 4) {
+		if (chosenPet == 4) {
 			pifuNumber = 9;
 		}
 		
-		if (tackchose == 5) {
+		if (chosenPet == 5) {
 			pifuNumber = 11;
 		}
 		
-		if (tackchose == 6) {
+		if (chosenPet == 6) {
 			pifuNumber = 13;
 		}
 		
-		if (tackchose == 7) {
+		if (chosenPet == 7) {
 			pifuNumber = 15;
 		}
 
