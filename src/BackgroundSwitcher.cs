@@ -4,10 +4,9 @@ using UnityEngine;
 /// Leapfrogs two backgrounds forward as the player passes them.
 /// </summary>
 public class BackgroundSwitcher : MonoBehaviour {
-    float cloundX;
-    float clound2X;
+    float backgroundOneX;
+    float backgroundTwoX;
     float playerX;
-    GameObject cjGround;
     public GameObject backgroundOne;
     public GameObject backgroundTwo;
     public GameObject player;
@@ -18,32 +17,28 @@ public class BackgroundSwitcher : MonoBehaviour {
     
 	// Use this for initialization
 	void Start () {
-        cjGround = new GameObject();
 	}
 	
 	// Update is called once per frame
 	void Update () {
        
-        cloundX = backgroundOne.transform.position.x;
-        clound2X = backgroundTwo.transform.position.x;
+        backgroundOneX = backgroundOne.transform.position.x;
+        backgroundTwoX = backgroundTwo.transform.position.x;
 
         playerX = player.transform.position.x;
 
 
         // Both x values are read before either background moves. The background passed is placed
         // addX past the other, with y and z set absolutely.
-        if (playerX > clound2X)
+        if (playerX > backgroundTwoX)
         {
 
-            cjGround = backgroundOne;
-
-            cjGround.transform.position = new Vector3((clound2X + addX), addY, addZ);
+            backgroundOne.transform.position = new Vector3((backgroundTwoX + addX), addY, addZ);
         }
-        if (playerX > cloundX)
+        if (playerX > backgroundOneX)
         {
 
-            cjGround = backgroundTwo;
-            cjGround.transform.position = new Vector3(cloundX + addX, addY, addZ);
+            backgroundTwo.transform.position = new Vector3(backgroundOneX + addX, addY, addZ);
            
 
 

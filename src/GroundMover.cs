@@ -7,13 +7,11 @@ public class GroundMover : MonoBehaviour {
     float cjX;
     float cjX2;
     public float playerX;
-    GameObject cjGround;
 
     float moveSpeed;
 
 	// Use this for initialization
 	void Start () {
-        cjGround = new GameObject();
         moveSpeed = 0.5f;
 
 	}
@@ -30,15 +28,12 @@ public class GroundMover : MonoBehaviour {
         if (playerX > cjX2)
         {
 
-            cjGround = GameObject.Find("cj");
-
-            cjGround.transform.position = new Vector3(cjX2 + 18.73f, -2.51f, -3.5f);
+            GameObject.Find("cj").transform.position = new Vector3(cjX2 + 18.73f, -2.51f, -3.5f);
         }
         if (playerX > cjX)
         {
 
-            cjGround = GameObject.Find("cj2");
-            cjGround.transform.position = new Vector3(cjX + 18.73f, -2.51f, -3.5f);
+            GameObject.Find("cj2").transform.position = new Vector3(cjX + 18.73f, -2.51f, -3.5f);
         }
 	}
 

@@ -6,14 +6,12 @@ using UnityEngine;
 public class powerSpeed : MonoBehaviour
 {
     public Animator power;
-    float powerscroe;
     public GameObject powerstop;
 
 
 	void Start () {
         power = GetComponent<Animator>();
         power.speed = 1;
-        powerscroe = 0;
         powerstop.SetActive(false);
         powerstop.SetActive(true);
 	}
@@ -22,8 +20,7 @@ public class powerSpeed : MonoBehaviour
 	void Update () {
         // Each frame resets the speed to 2 before the touch check, so the animator only stops
         // while a finger is down.
-        powerscroe = uiManager.powerUse;
-        if (powerscroe >= 50)
+        if (uiManager.powerUse >= 50)
         {
             power.speed = 2;
             if (Input.touchCount>0)
