@@ -10,7 +10,7 @@ public class levae : MonoBehaviour
     public GameObject backgroundOneObject;
     public GameObject backgroundTwoObject;
     public GameObject player;
-    float playerTransform;
+    float entryX;
 
     // Use this for initialization
     void Start()
@@ -22,7 +22,7 @@ public class levae : MonoBehaviour
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
-        playerTransform = player.transform.position.x;
+        entryX = player.transform.position.x;
 
        
         
@@ -30,7 +30,7 @@ public class levae : MonoBehaviour
     void OnTriggerStay(Collider other)
     {
         // Once the player moves 0.2 past that entry point, both platforms' colliders turn off.
-        if ((player.transform.position.x-playerTransform)>0.2f)
+        if ((player.transform.position.x-entryX)>0.2f)
         {
             // Find matches active objects by exact name, so renaming these breaks the switch.
             GameObject.Find("Ground_01").GetComponent<BoxCollider>().enabled = false;

@@ -4,13 +4,13 @@ public class levae_norml : MonoBehaviour
 {
     public GameObject player;
     public GameObject bgNull;
-    float playerTransform;
+    float startX;
 
     // Use this for initialization
     void Start()
     {
         // Recorded only at Start, so the 0.2 threshold is measured from the player's starting x.
-        playerTransform = player.transform.position.x;
+        startX = player.transform.position.x;
 
     }
     void OnTriggerEnter(Collider other)
@@ -36,7 +36,7 @@ public class levae_norml : MonoBehaviour
     }
     void OnTriggerStay(Collider other)
     {
-        if ((player.transform.position.x - playerTransform) > 0.2f)
+        if ((player.transform.position.x - startX) > 0.2f)
         {
             bgNull.GetComponent<BoxCollider>().enabled = false;
 
