@@ -8,13 +8,9 @@ public class longset : MonoBehaviour
     public GameObject long1;
     public Animator longCam;
     public GameObject brilong;
-    float longNumber;
-    float playerx;
-    float longx;
-    float x;
+    float distance;
     public GameObject player;
     bool longBool;
-    int longsji;
 	// Use this for initialization
 	void Start () {
         long1.SetActive(false);
@@ -25,10 +21,8 @@ public class longset : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-        longNumber = uiManager.powerUse;
         // The cast truncates, so any longsj from 4.0 up to below 5 counts as 4.
-        longsji = (int)onGround.longsj;
-        if (longNumber > 50 && longBool == true && longsji == 4)
+        if (uiManager.powerUse > 50 && longBool == true && (int)onGround.longsj == 4)
         {
             show();
             // Never set back to true, so show runs at most once.
@@ -37,13 +31,11 @@ public class longset : MonoBehaviour
 
         if (longBool == false)
         {
-            longx = long1.transform.position.x;
-            playerx = player.transform.position.x;
-            x = playerx - longx;
+            distance = player.transform.position.x - long1.transform.position.x;
             long1.transform.Translate(Vector3.left * 0.4f * Time.deltaTime);
             brilong.transform.Translate(Vector3.up * 4 * Time.deltaTime);
             // Hidden once the player is more than 7 units past long1.
-            if (x > 7)
+            if (distance > 7)
             {
 
                 long1.SetActive(false);
