@@ -8,7 +8,6 @@ public class longset : MonoBehaviour
     public GameObject long1;
     public Animator longCam;
     public GameObject brilong;
-    float distance;
     public GameObject player;
     bool longBool;
 	// Use this for initialization
@@ -31,7 +30,7 @@ public class longset : MonoBehaviour
 
         if (longBool == false)
         {
-            distance = player.transform.position.x - long1.transform.position.x;
+            float distance = player.transform.position.x - long1.transform.position.x;
             long1.transform.Translate(Vector3.left * 0.4f * Time.deltaTime);
             brilong.transform.Translate(Vector3.up * 4 * Time.deltaTime);
             // Hidden once the player is more than 7 units past long1.
