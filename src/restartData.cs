@@ -18,11 +18,12 @@ public class restartData : MonoBehaviour
 	{
 		// These values are updated every frame until the Player falls below the death line (y -3), so
 		// restart restores the last position above it.
-		if (GameObject.Find ("Player").transform.position.y < -3) {
+		Vector3 playerPosition = GameObject.Find ("Player").transform.position;
+		if (playerPosition.y < -3) {
 			return;
 		}
-		playerDataX = GameObject.Find ("Player").transform.position.x;
-		playerDataY = GameObject.Find ("Player").transform.position.y;
+		playerDataX = playerPosition.x;
+		playerDataY = playerPosition.y;
 
 		CameraX = GameObject.Find ("Main Camera").transform.position.x;
 
